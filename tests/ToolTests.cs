@@ -5,10 +5,10 @@ public class ToolTests
 {
     static string Write(string name, string text)
     {
-        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, name), text);
-        return Path.Combine(folder, name);
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), name);
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, text);
+        return file;
     }
 
     [Theory]
