@@ -15,7 +15,7 @@ namespace YUICustomTool
     public class YUICSSAutoCompressor : BaseCodeGeneratorWithSite
     {
         // simple member variable to store in which file we are generating code for...
-        string inputFile;
+        string inputFile = "";
 
         public override string GetDefaultExtension()
         {

@@ -1,4 +1,5 @@
 using System.IO;
+using Microsoft.VisualStudio.Shell.Interop;
 using Xunit;
 
 public class ToolTests
@@ -28,5 +29,13 @@ public class ToolTests
     public void ScriptThatDoesNotParseFailsTheTool()
     {
         Assert.Null(Program.Run("YUIJSAutoCompressor", Write("bad.js", "function (")));
+    }
+
+    [Fact]
+    public void ExtensionAskedBeforeGenerateIsMin()
+    {
+        string extension;
+        Assert.Equal(0, ((IVsSingleFileGenerator)new YUICustomTool.YUICSSAutoCompressor()).DefaultExtension(out extension));
+        Assert.Equal(".min", extension);
     }
 }
