@@ -6,8 +6,6 @@ using Microsoft.VisualStudio.TextTemplating.VSHost;
 
 namespace YUICustomTool
 {
-    #region YUIJSAutoCompressor.cs
-
     /// <summary>
     /// COM registration under this fixed GUID lets Visual Studio create the tool; changing the GUID
     /// breaks existing registrations.
@@ -29,6 +27,4 @@ namespace YUICustomTool
             return Encoding.UTF8.GetBytes(Yahoo.Yui.Compressor.JavaScriptCompressor.Compress(inputFileContent));
         }
     }
-
-    #endregion
 }
